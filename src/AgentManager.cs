@@ -20,7 +20,7 @@ public class AgentManager : MonoBehaviour {
         for (int i = 0; i < numAgents; i++) {
             // Each copy is parented under this manager, because NeighAgent reads its start and
             // goal transforms from the parent's AgentManager.
-            GameObject obj = Instantiate(agentPrefab, transform);
+            Instantiate(agentPrefab, transform);
         }
         
         Debug.Log("After Creation");
