@@ -17,8 +17,7 @@ public class NeighAgent : Agent {
 
         // Requires the agent to be a child of an object carrying AgentManager, or this throws
         // before any episode runs.
-        GameObject parentObj = transform.parent.gameObject;
-        AgentManager am = parentObj.GetComponent<AgentManager>();
+        AgentManager am = transform.parent.GetComponent<AgentManager>();
         
         startTransf = am.getStartTransf();
         goalTransf = am.getGoalTransf();
