@@ -27,8 +27,6 @@ public class NeighAgent : Agent {
         rBody.angularVelocity = Vector3.zero;
         rBody.velocity = Vector3.zero;
         
-        rBody.angularVelocity = new Vector3(0f, 0f, 0f);
-        
         // Uses localPosition of start, so start must share the agent's parent space for positions
         // to line up.
         transform.localPosition = startTransf.localPosition;
