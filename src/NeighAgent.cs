@@ -41,12 +41,12 @@ public class NeighAgent : Agent {
     }
 
     public override void OnActionReceived(ActionBuffers actionBuffers) {
-        Vector3 c = Vector3.zero;
+        Vector3 controlSignal = Vector3.zero;
 
-        c.x = actionBuffers.ContinuousActions[0];
-        c.z = actionBuffers.ContinuousActions[1];
+        controlSignal.x = actionBuffers.ContinuousActions[0];
+        controlSignal.z = actionBuffers.ContinuousActions[1];
         
-        rBody.AddForce(c * forceMultiplier);
+        rBody.AddForce(controlSignal * forceMultiplier);
         
         float dist = Vector3.Distance(transform.localPosition, goalTransf.localPosition);
         
